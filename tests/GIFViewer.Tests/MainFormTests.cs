@@ -18,13 +18,16 @@ namespace GIFViewer.Tests
 		[Fact]
 		public void Start_AsksTheFirstStartQuestions_AndExitKeepsTheAnswers()
 		{
-			Settings.Default.name = "GIF Viewer";
+			// A first start: no saved settings (Mono keeps them below LocalApplicationData, in a folder named after the assembly).
+			foreach (string config in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories))
+				if (config.Contains("GIFViewer.Tests"))
+					File.Delete(config);
+			Settings.Default.Reload();
+			Ui.CommandLine();
 			var questions = new List<string>();
 			frmMain main = null;
 			Ui.Answering(box => { questions.Add(Ui.MessageText(box)); return questions.Count == 1 ? DialogResult.Yes : DialogResult.No; }, () =>
 			{
-				Settings.Default.checkforupdates = 2;
-				Settings.Default.sendinfos = 2;
 				main = new frmMain();
 				main.Show();
 			});
@@ -36,6 +39,8 @@ namespace GIFViewer.Tests
 			Settings.Default.Reload();
 			Assert.Equal(1, Settings.Default.checkforupdates);
 			Assert.Equal(0, Settings.Default.sendinfos);
+			Assert.Equal("GIF Viewer", Settings.Default.name);
+			Assert.Equal("0", Settings.Default.history);
 		}
 
 		[Fact]

@@ -32,11 +32,17 @@ namespace GIFViewer.Tests
 			Settings.Default.toolbar = true;
 			Settings.Default.newtoolbar = true;
 			Settings.Default.autovergroessern = false;
-			var args = new[] { "GIFViewer.exe" }.Concat(files).ToArray();
-			mono_runtime_set_main_args(args.Length, args);
+			CommandLine(files);
 			var main = new frmMain();
 			main.Show();
 			return main;
+		}
+
+		/// <summary>What Environment.GetCommandLineArgs returns from now on: the program and files.</summary>
+		public static void CommandLine(params string[] files)
+		{
+			var args = new[] { "GIFViewer.exe" }.Concat(files).ToArray();
+			mono_runtime_set_main_args(args.Length, args);
 		}
 
 		/// <summary>Hands each modal form (MessageBox, file dialog) that opens while body runs to answer, which says how it closes.</summary>
