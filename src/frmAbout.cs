@@ -48,7 +48,6 @@ namespace WindowsFormsApplication1
 			// 
 			// lblName
 			// 
-			this.lblName.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
 			this.lblName.Location = new System.Drawing.Point(12, 12);
 			this.lblName.Name = "lblName";
 			this.lblName.Size = new System.Drawing.Size(220, 25);
@@ -81,7 +80,7 @@ namespace WindowsFormsApplication1
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "frmAbout";
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "About GIF Viewer";
 			this.ResumeLayout(false);
 		}

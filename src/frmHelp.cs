@@ -94,7 +94,7 @@ namespace WindowsFormsApplication1
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "frmHelp";
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Help - GIF Viewer";
 			this.ResumeLayout(false);
 		}

@@ -167,7 +167,7 @@ namespace WindowsFormsApplication1
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "frmSettings";
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Settings";
 			this.ResumeLayout(false);
 		}

@@ -119,7 +119,7 @@ namespace WindowsFormsApplication1
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "frmThumb";
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Create Thumbnail";
 			((System.ComponentModel.ISupportInitialize)(this.nudWidth)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.nudHeight)).EndInit();
