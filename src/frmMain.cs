@@ -1672,6 +1672,8 @@ namespace WindowsFormsApplication1
 					if (opened == 1)
         			{
         				savechange = true;
+        				// Mono's libgdiplus frees twice when it turns a 24-bit picture it has drawn: turn a 32-bit copy.
+        				pbMain.Image = new Bitmap(pbMain.Image);
         				pbMain.Image.RotateFlip(RotateFlipType.Rotate90FlipNone);
 				    	pbMain.Refresh();
 				    }

@@ -102,7 +102,7 @@ namespace GIFViewer.Tests
 		{
 			string path = Path.Combine(Path.GetTempPath(), "gifviewer-" + Guid.NewGuid().ToString("N"), name);
 			Directory.CreateDirectory(Path.GetDirectoryName(path));
-			using (var bitmap = new Bitmap(width, height))
+			using (var bitmap = new Bitmap(width, height, PixelFormat.Format24bppRgb))
 			{
 				using (var g = Graphics.FromImage(bitmap))
 					g.Clear(Color.SteelBlue);
