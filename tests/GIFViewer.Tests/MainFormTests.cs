@@ -73,7 +73,7 @@ namespace GIFViewer.Tests
 		[Fact]
 		public void OpenImage_WithAutovergroessern_GivesTheWindowThePicturesSize()
 		{
-			Ui.Start().Dispose();
+			Ui.Defaults();
 			Settings.Default.autovergroessern = true;
 			using (var main = new frmMain())
 			{

@@ -45,14 +45,14 @@ namespace GIFViewer.Tests
 		[Fact]
 		public void VisitHomepage_ReachesExplorer_OrShowsTheErrorButtonWithoutIt()
 		{
-			Assert.Null(ClickWithPath(Stubs + ":/usr/bin:/bin", "btnHomepage"));
+			Assert.Null(ClickWithPath(Stubs, "btnHomepage"));
 			Assert.Equal("EXPLORER EXE IS NOT AVAILABLE ON THIS SYSTEM. PLEASE INSTALL A CLEAN WINDOWS.", ClickWithPath("/nonexistent", "btnHomepage"));
 		}
 
 		[Fact]
 		public void EditWithPaint_ReachesPaint_OrShowsTheErrorButtonWithoutIt()
 		{
-			Assert.Null(ClickWithPath(Stubs + ":/usr/bin:/bin", "btnEdit", true));
+			Assert.Null(ClickWithPath(Stubs, "btnEdit", true));
 			Assert.Equal("Operation could not be completed.", ClickWithPath("/nonexistent", "btnEdit", true));
 		}
 

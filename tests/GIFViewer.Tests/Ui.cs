@@ -23,8 +23,17 @@ namespace GIFViewer.Tests
 		[DllImport("__Internal")]
 		static extern int mono_runtime_set_main_args(int argc, string[] argv);
 
-		/// <summary>Starts frmMain as Program does, with a known command line and no first-start questions.</summary>
+		/// <summary>Starts frmMain as Program does, with the settings and command line of Defaults.</summary>
 		public static frmMain Start(params string[] files)
+		{
+			Defaults(files);
+			var main = new frmMain();
+			main.Show();
+			return main;
+		}
+
+		/// <summary>The settings after the first-start questions, and the program started with files.</summary>
+		public static void Defaults(params string[] files)
 		{
 			Settings.Default.checkforupdates = 0;
 			Settings.Default.sendinfos = 0;
@@ -33,9 +42,6 @@ namespace GIFViewer.Tests
 			Settings.Default.newtoolbar = true;
 			Settings.Default.autovergroessern = false;
 			CommandLine(files);
-			var main = new frmMain();
-			main.Show();
-			return main;
 		}
 
 		/// <summary>What Environment.GetCommandLineArgs returns from now on: the program and files.</summary>
