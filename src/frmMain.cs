@@ -836,6 +836,8 @@ namespace WindowsFormsApplication1
         		tsTools.Dock = DockStyle.Top;
         		tsTools.LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
         		tsTools.AutoSize = true;
+        		// Mono's ToolStrip keeps the height it had on the left instead of sizing itself: give it the menu bar's.
+        		tsTools.Height = tsMain.Height;
         	}
         
         	if (Properties.Settings.Default.starts == 0)

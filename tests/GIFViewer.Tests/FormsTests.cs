@@ -86,6 +86,7 @@ namespace GIFViewer.Tests
 			{
 				main.Show();
 				Assert.Equal(DockStyle.Top, Ui.Field<ToolStrip>(main, "tsTools").Dock);
+				Assert.True(Ui.Field<PictureBox>(main, "pbMain").Height > main.ClientSize.Height / 2);
 			}
 		}
 
