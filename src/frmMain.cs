@@ -1705,6 +1705,7 @@ namespace WindowsFormsApplication1
 						try
         					{
 						wbMain.Navigate(itmLastPicture.Text);
+						opened = 2;
 					}
 					catch
         					{

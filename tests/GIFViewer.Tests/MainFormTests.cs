@@ -127,6 +127,21 @@ namespace GIFViewer.Tests
 		}
 
 		[Fact]
+		public void LastPicture_InIEMode_CountsAsOpenedInTheBrowser()
+		{
+			Ui.Defaults();
+			Settings.Default.ieengine = true;
+			Settings.Default.history = Ui.Picture(60, 30);
+			using (var main = new frmMain())
+			{
+				main.Show();
+				Ui.Click(main, "itmLastPicture");
+				Ui.Click(main, "btnRotate");
+				Assert.Equal("The feature is not available in IE-Mode.", Ui.Error(main));
+			}
+		}
+
+		[Fact]
 		public void LastPicture_IsRemovedFromTheMenu_WhenThereIsNoHistory()
 		{
 			Settings.Default.history = "0";
