@@ -1272,7 +1272,7 @@ namespace WindowsFormsApplication1
         		if (opened == 1)
 					{
         	FileInfo file = new FileInfo(openFileDialog1.FileName);
-        			bmpSave = new Bitmap(openFileDialog1.FileName);
+        			bmpSave = pbMain.Image;
 					saveFileDialog1.FileName = file.Name;
 					if (file.Extension == ".gif")
         			{
@@ -1480,7 +1480,7 @@ namespace WindowsFormsApplication1
         		{
         			
         			FileInfo file = new FileInfo(openFileDialog1.FileName);
-        			bmpSave = new Bitmap(openFileDialog1.FileName);
+        			bmpSave = pbMain.Image;
 					saveFileDialog1.FileName = file.Name;
 					if (file.Extension == ".gif")
         			{
@@ -1785,7 +1785,7 @@ namespace WindowsFormsApplication1
         		if (opened == 1)
         		{
         			saveFileDialog1.FileName = "image";
-        			bmpSave = new Bitmap(openFileDialog1.FileName);
+        			bmpSave = pbMain.Image;
         			sfd1showdialog("GIF");
         		}
         		else if (opened == 2)
@@ -1803,7 +1803,7 @@ namespace WindowsFormsApplication1
         		if (opened == 1)
         		{
         			saveFileDialog1.FileName = "image";
-        			bmpSave = new Bitmap(openFileDialog1.FileName);
+        			bmpSave = pbMain.Image;
         			sfd1showdialog("PNG");
         		}
         		else if (opened == 2)
@@ -1821,7 +1821,7 @@ namespace WindowsFormsApplication1
         		if (opened == 1)
         		{
         			saveFileDialog1.FileName = "image";
-        			bmpSave = new Bitmap(openFileDialog1.FileName);
+        			bmpSave = pbMain.Image;
 					sfd1showdialog("JPG");
         		}
         		else if (opened == 2)
@@ -1908,7 +1908,7 @@ namespace WindowsFormsApplication1
 			if (opened == 1)
         		{
         			saveFileDialog1.FileName = "image";
-        			bmpSave = new Bitmap(openFileDialog1.FileName);
+        			bmpSave = pbMain.Image;
         			sfd1showdialog("TIFF");
         		}
         		else if (opened == 2)

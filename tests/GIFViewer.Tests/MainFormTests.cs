@@ -182,13 +182,17 @@ namespace GIFViewer.Tests
 		}
 
 		[Fact]
-		public void Rotate_TurnsThePicture_AndClosingSavesItWhenTheUserSaysYes()
+		public void Rotate_TurnsThePicture_SaveImageKeepsIt_AndClosingSavesItWhenTheUserSaysYes()
 		{
 			string path = Ui.Picture(40, 10);
+			string saved = Path.Combine(Path.GetDirectoryName(path), "saved.png");
 			var main = Ui.Start();
 			Ui.Open(main, path);
 			Ui.Click(main, "btnRotate");
 			Assert.Equal(new Size(10, 40), Ui.Field<PictureBox>(main, "pbMain").Image.Size);
+			Ui.Answering(f => Ui.Choose(Ui.Field<FileDialog>(main, "saveFileDialog1"), saved), () => Ui.Click(main, "btnSave"));
+			using (var image = Image.FromFile(saved))
+				Assert.Equal(new Size(10, 40), image.Size);
 			string question = null;
 			Ui.Answering(box => { question = Ui.MessageText(box); return DialogResult.Yes; }, main.Close);
 			Assert.Equal("Do you want to save the changes to \n" + path + "?", question);
