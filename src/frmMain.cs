@@ -925,6 +925,9 @@ namespace WindowsFormsApplication1
         				bmpSave = pbMain.Image;
         				pbMain.Image = null;
         				wbMain.Navigate("about:blank");
+        				// A Bitmap keeps the file it was loaded from open: save a copy over the file once the picture is let go.
+        				using (Image picture = bmpSave)
+        					bmpSave = new Bitmap(picture);
         				bmpSave.Save(openFileDialog1.FileName);
         			}
         		}
@@ -1674,8 +1677,11 @@ namespace WindowsFormsApplication1
 					if (opened == 1)
         			{
         				savechange = true;
-        				// Mono's libgdiplus frees twice when it turns a 24-bit picture it has drawn: turn a 32-bit copy.
-        				pbMain.Image = new Bitmap(pbMain.Image);
+        				// Mono's libgdiplus frees twice when it turns a 24-bit picture it has drawn: turn a 32-bit copy,
+        				// and let go of the picture it replaces, which may hold its file open.
+        				Image picture = pbMain.Image;
+        				pbMain.Image = new Bitmap(picture);
+        				picture.Dispose();
         				pbMain.Image.RotateFlip(RotateFlipType.Rotate90FlipNone);
 				    	pbMain.Refresh();
 				    }
