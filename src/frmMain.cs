@@ -996,7 +996,9 @@ namespace WindowsFormsApplication1
         		if (opened == 1)
         		{
         			Bitmap b = new Bitmap(openFileDialog1.FileName);
+        			Image picture = pbMain.Image;
         			pbMain.Image = b;
+        			picture.Dispose();
         		}
         		else if (opened == 2)
         		{
@@ -1016,7 +1018,10 @@ namespace WindowsFormsApplication1
 			llblMoreHelp.Dispose();
 			if (pbMain.Visible == true)
 			{
+				Image picture = pbMain.Image;
 				pbMain.Image = new Bitmap(openFileDialog1.FileName);
+				if (picture != null)
+					picture.Dispose();
 				opened = 1;
 			if (Properties.Settings.Default.autovergroessern == true)
 			Size = pbMain.Image.Size;
@@ -1061,7 +1066,10 @@ namespace WindowsFormsApplication1
         					try
         					{
         					Bitmap b = new Bitmap(openFileDialog1.FileName);
+        					Image picture = pbMain.Image;
         					pbMain.Image = b;
+        					if (picture != null)
+        						picture.Dispose();
         					opened = 1;
         					}
         					catch
@@ -1174,7 +1182,9 @@ namespace WindowsFormsApplication1
         		if (opened == 1)
         		{
         			Bitmap b = new Bitmap(openFileDialog1.FileName);
+        			Image picture = pbMain.Image;
         			pbMain.Image = b;
+        			picture.Dispose();
         		}
         		else if (opened == 2)
         		{
@@ -1723,7 +1733,10 @@ namespace WindowsFormsApplication1
 						try
 						{
 						Bitmap b = new Bitmap(itmLastPicture.Text);
+        					Image picture = pbMain.Image;
         					pbMain.Image = b;
+        					if (picture != null)
+        						picture.Dispose();
         					opened = 1;
         					}
 							catch
