@@ -957,6 +957,8 @@ namespace WindowsFormsApplication1
         			MessageBox.Show("Could not connect to the Server. Please try it later again.");
         			}
 
+        			rxDown.Dispose();
+        			wc.Dispose();
         			return;
         		}
         		try
@@ -965,6 +967,13 @@ namespace WindowsFormsApplication1
                 }
                 catch
                 {
+        			if (withfailuremessages == true)
+        			{
+        			MessageBox.Show("Could not read the update information. Please try it later again.");
+        			}
+
+        			rxDown.Dispose();
+        			wc.Dispose();
          			return;
         		}
         		if (rxDown.Text == "yes")
