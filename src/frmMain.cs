@@ -887,6 +887,7 @@ namespace WindowsFormsApplication1
            		{
         		WebBrowser wbInfo = new WebBrowser();
         		wbInfo.Visible = false;
+        		Controls.Add(wbInfo);
         		Properties.Settings.Default.internalvisit = 1;
         		string date = Properties.Settings.Default.lastinfosent;
         		string starts = Properties.Settings.Default.starts.ToString();
@@ -983,6 +984,8 @@ namespace WindowsFormsApplication1
         			if (res == DialogResult.Yes)
         			{
         				WebBrowser wbDown = new WebBrowser();
+        				wbDown.Visible = false;
+        				Controls.Add(wbDown);
         				wbDown.Navigate("http://downloads.example/gifviewer-setup_en.exe");
         			}
         		}
