@@ -333,7 +333,7 @@ namespace WindowsFormsApplication1
 			this.btnOpen.Name = "btnOpen";
 			this.btnOpen.Size = new System.Drawing.Size(31, 20);
 			this.btnOpen.Text = "Open image...";
-			this.btnOpen.Click += new System.EventHandler(this.toolStripButton1_Click);
+			this.btnOpen.Click += new System.EventHandler(this.btnOpen_Click);
 			// 
 			// btnSave
 			// 
@@ -343,7 +343,7 @@ namespace WindowsFormsApplication1
 			this.btnSave.Name = "btnSave";
 			this.btnSave.Size = new System.Drawing.Size(31, 20);
 			this.btnSave.Text = "Save image...";
-			this.btnSave.Click += new System.EventHandler(this.toolStripButton2_Click_1);
+			this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
 			// 
 			// toolStripLabel8
 			// 
@@ -359,7 +359,7 @@ namespace WindowsFormsApplication1
 			this.btnPrintPreview.Name = "btnPrintPreview";
 			this.btnPrintPreview.Size = new System.Drawing.Size(31, 20);
 			this.btnPrintPreview.Text = "Printpreview";
-			this.btnPrintPreview.Click += new System.EventHandler(this.toolStripButton6_Click);
+			this.btnPrintPreview.Click += new System.EventHandler(this.btnPrintPreview_Click);
 			// 
 			// btnPrint
 			// 
@@ -369,7 +369,7 @@ namespace WindowsFormsApplication1
 			this.btnPrint.Name = "btnPrint";
 			this.btnPrint.Size = new System.Drawing.Size(31, 20);
 			this.btnPrint.Text = "Print";
-			this.btnPrint.Click += new System.EventHandler(this.toolStripButton3_Click_1);
+			this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
 			// 
 			// toolStripLabel1
 			// 
@@ -385,7 +385,7 @@ namespace WindowsFormsApplication1
 			this.btnRefresh.Name = "btnRefresh";
 			this.btnRefresh.Size = new System.Drawing.Size(31, 20);
 			this.btnRefresh.Text = "Restart animation";
-			this.btnRefresh.Click += new System.EventHandler(this.toolStripButton4_Click);
+			this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
 			// 
 			// toolStripLabel5
 			// 
@@ -401,7 +401,7 @@ namespace WindowsFormsApplication1
 			this.btnEdit.Name = "btnEdit";
 			this.btnEdit.Size = new System.Drawing.Size(31, 20);
 			this.btnEdit.Text = "Edit with Paint";
-			this.btnEdit.Click += new System.EventHandler(this.toolStripButton5_Click);
+			this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
 			// 
 			// toolStripLabel2
 			// 
@@ -417,7 +417,7 @@ namespace WindowsFormsApplication1
 			this.btnAnpassen.Name = "btnAnpassen";
 			this.btnAnpassen.Size = new System.Drawing.Size(31, 20);
 			this.btnAnpassen.Text = "Show image in original-size";
-			this.btnAnpassen.Click += new System.EventHandler(this.toolStripButton9_Click);
+			this.btnAnpassen.Click += new System.EventHandler(this.btnAnpassen_Click);
 			// 
 			// btnThumbnail
 			// 
@@ -427,7 +427,7 @@ namespace WindowsFormsApplication1
 			this.btnThumbnail.Name = "btnThumbnail";
 			this.btnThumbnail.Size = new System.Drawing.Size(31, 20);
 			this.btnThumbnail.Text = "Create Thumbnail";
-			this.btnThumbnail.Click += new System.EventHandler(this.toolStripButton10_Click);
+			this.btnThumbnail.Click += new System.EventHandler(this.btnThumbnail_Click);
 			// 
 			// btnRotate
 			// 
@@ -437,7 +437,7 @@ namespace WindowsFormsApplication1
 			this.btnRotate.Name = "btnRotate";
 			this.btnRotate.Size = new System.Drawing.Size(31, 20);
 			this.btnRotate.Text = "Rotate image";
-			this.btnRotate.Click += new System.EventHandler(this.toolStripButton8_Click);
+			this.btnRotate.Click += new System.EventHandler(this.btnRotate_Click);
 			// 
 			// tsMain
 			// 
@@ -568,7 +568,7 @@ namespace WindowsFormsApplication1
 			this.itmLastPicture.Name = "itmLastPicture";
 			this.itmLastPicture.Size = new System.Drawing.Size(183, 22);
 			this.itmLastPicture.Text = " ";
-			this.itmLastPicture.Click += new System.EventHandler(this.toolStripMenuItem8_Click);
+			this.itmLastPicture.Click += new System.EventHandler(this.itmLastPicture_Click);
 			// 
 			// toolStripDropDownButton2
 			// 
@@ -629,7 +629,7 @@ namespace WindowsFormsApplication1
 			this.btnHomepage.Name = "btnHomepage";
 			this.btnHomepage.Size = new System.Drawing.Size(23, 22);
 			this.btnHomepage.Text = "Visit Homepage";
-			this.btnHomepage.Click += new System.EventHandler(this.toolStripButton7_Click);
+			this.btnHomepage.Click += new System.EventHandler(this.btnHomepage_Click);
 			// 
 			// toolStripDropDownButton3
 			// 
@@ -693,7 +693,7 @@ namespace WindowsFormsApplication1
 			this.itmOnlineUpload.Name = "itmOnlineUpload";
 			this.itmOnlineUpload.Size = new System.Drawing.Size(138, 22);
 			this.itmOnlineUpload.Text = "Upload image";
-			this.itmOnlineUpload.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+			this.itmOnlineUpload.Click += new System.EventHandler(this.itmOnlineUpload_Click);
 			// 
 			// toolStripDropDownButton5
 			// 
@@ -1003,7 +1003,7 @@ namespace WindowsFormsApplication1
         		}
         	}
         
-        	private void toolStripButton4_Click(object sender, System.EventArgs e)
+        	private void btnRefresh_Click(object sender, System.EventArgs e)
         	{
         		if (opened == 1)
         		{
@@ -1116,7 +1116,7 @@ namespace WindowsFormsApplication1
         		}
         	}
         
-        	private void toolStripButton5_Click(object sender, EventArgs e)
+        	private void btnEdit_Click(object sender, EventArgs e)
         	{
         		try
         		{
@@ -1143,7 +1143,7 @@ namespace WindowsFormsApplication1
         		openFileDialog1.ShowDialog();
         	}
 
-        	private void toolStripButton1_Click(object sender, EventArgs e)
+        	private void btnOpen_Click(object sender, EventArgs e)
         	{
         		openFileDialog1.ShowDialog();
         	}
@@ -1239,7 +1239,7 @@ namespace WindowsFormsApplication1
         	}
 
 
-        	private void toolStripButton7_Click(object sender, EventArgs e)
+        	private void btnHomepage_Click(object sender, EventArgs e)
         	{
         		try
         		{
@@ -1257,7 +1257,7 @@ namespace WindowsFormsApplication1
         		frmSettings1.Show();
         	}
 
-        	private void toolStripButton9_Click(object sender, EventArgs e)
+        	private void btnAnpassen_Click(object sender, EventArgs e)
         	{
         		if (opened == 1)
         		{
@@ -1292,7 +1292,7 @@ namespace WindowsFormsApplication1
         		}
         	}
 
-        	private void toolStripButton2_Click_1(object sender, EventArgs e)
+        	private void btnSave_Click(object sender, EventArgs e)
         	{
         		if (opened == 1)
 					{
@@ -1441,7 +1441,7 @@ namespace WindowsFormsApplication1
         		showinfobtn("Please open an image by clicking on the 'Open image' button.", 1);
         	}
 
-        	private void toolStripButton3_Click_1(object sender, EventArgs e)
+        	private void btnPrint_Click(object sender, EventArgs e)
         	{
         		if (opened == 1)
         		{
@@ -1456,7 +1456,7 @@ namespace WindowsFormsApplication1
         		showinfobtn("Please open an image by clicking on the 'Open image' button.", 1);
         	}
 
-        	private void toolStripButton6_Click(object sender, EventArgs e)
+        	private void btnPrintPreview_Click(object sender, EventArgs e)
         	{
         		if (opened == 1)
         		{
@@ -1648,7 +1648,7 @@ namespace WindowsFormsApplication1
         		showinfobtn("Please open an image by clicking on the 'Open image' button.", 1);
         	}
 
-        	private void toolStripButton10_Click(object sender, EventArgs e)
+        	private void btnThumbnail_Click(object sender, EventArgs e)
         	{
         		if (opened == 1)
 					new frmThumb().Show();
@@ -1694,7 +1694,7 @@ namespace WindowsFormsApplication1
         		}
         	}
 
-        	private void toolStripButton8_Click(object sender, EventArgs e)
+        	private void btnRotate_Click(object sender, EventArgs e)
         	{
 					if (opened == 1)
         			{
@@ -1715,7 +1715,7 @@ namespace WindowsFormsApplication1
 					
         			}
 
-					private void toolStripMenuItem8_Click(object sender, EventArgs e)
+					private void itmLastPicture_Click(object sender, EventArgs e)
 					{
 						infodone = false;
 						if (itmLastPicture.Text == " ")
@@ -1865,7 +1865,7 @@ namespace WindowsFormsApplication1
         		showinfobtn("Please open an image by clicking on the 'Open image' button.", 1);
         	}
 
-        	private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        	private void itmOnlineUpload_Click(object sender, EventArgs e)
         	{
         		Process.Start("explorer", "http://imageshack.us");
         	}
