@@ -76,7 +76,7 @@ namespace WindowsFormsApplication1
 		private System.Drawing.Image bmpSave;
 		private System.Windows.Forms.SaveFileDialog saveFileDialog1;
 		private System.Drawing.Printing.PrintDocument printDocument1;
-		private int opened, functionwbprint1;
+		private int opened, functionwbMain;
 		private System.Windows.Forms.ToolStripMenuItem intoTIFToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem searchForUpdatesToolStripMenuItem;
 		private bool savechange, infodone;
@@ -202,7 +202,7 @@ namespace WindowsFormsApplication1
 			this.wbMain.Size = new System.Drawing.Size(20, 20);
 			this.wbMain.TabIndex = 7;
 			this.wbMain.Visible = false;
-			this.wbMain.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.wbprint1_DocumentCompleted);
+			this.wbMain.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.wbMain_DocumentCompleted);
 			// 
 			// bildHochToolStripMenuItem
 			// 
@@ -1152,7 +1152,7 @@ namespace WindowsFormsApplication1
         	{
         		if (opened == 1)
         		{
-        			functionwbprint1 = 2;
+        			functionwbMain = 2;
         			wbMain.Navigate(openFileDialog1.FileName);
         			
 						
@@ -1175,7 +1175,7 @@ namespace WindowsFormsApplication1
         	{
         		if (opened == 1)
         		{
-        			functionwbprint1 = 3;
+        			functionwbMain = 3;
         			wbMain.Navigate(openFileDialog1.FileName);
         			
         		}	
@@ -1272,21 +1272,21 @@ namespace WindowsFormsApplication1
         	
         	}
 
-        	private void wbprint1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        	private void wbMain_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         	{
-        		if (functionwbprint1 == 1)
+        		if (functionwbMain == 1)
         		{
         			wbMain.ShowSaveAsDialog();
         		}
-        		else if (functionwbprint1 == 2)
+        		else if (functionwbMain == 2)
         		{
         			wbMain.ShowPrintDialog();
         		}
-        		else if (functionwbprint1 == 3)
+        		else if (functionwbMain == 3)
         		{
         			wbMain.ShowPrintPreviewDialog();
         		}
-        		else if (functionwbprint1 == 4)
+        		else if (functionwbMain == 4)
         		{
         			wbMain.ShowPropertiesDialog();
         		}
@@ -1445,7 +1445,7 @@ namespace WindowsFormsApplication1
         	{
         		if (opened == 1)
         		{
-        			functionwbprint1 = 2;
+        			functionwbMain = 2;
         			wbMain.Navigate(openFileDialog1.FileName);
         		}	
         		else if (opened == 2)
@@ -1460,7 +1460,7 @@ namespace WindowsFormsApplication1
         	{
         		if (opened == 1)
         		{
-        			functionwbprint1 = 3;
+        			functionwbMain = 3;
         			wbMain.Navigate(openFileDialog1.FileName);
         		}	
         		else if (opened == 2)
