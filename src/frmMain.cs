@@ -790,7 +790,7 @@ namespace WindowsFormsApplication1
 			this.Name = "frmMain";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "GIF Viewer";
-			this.Load += new System.EventHandler(this.Form1_Load);
+			this.Load += new System.EventHandler(this.frmMain_Load);
 			((System.ComponentModel.ISupportInitialize)(this.pbIntro)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pbMain)).EndInit();
 			this.tsTools.ResumeLayout(false);
@@ -802,7 +802,7 @@ namespace WindowsFormsApplication1
 		}
 		#endregion
 
-		private void Form1_Load(object sender, System.EventArgs e)
+		private void frmMain_Load(object sender, System.EventArgs e)
 		{
 			FormClosing += new FormClosingEventHandler(frmMain_Closing);
 			Resize += new EventHandler(frmMain_Resize);

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace WindowsFormsApplication1
 {
 	/// <summary>
-	/// The settings that frmMain reads at start (Form1_Load).
+	/// The settings that frmMain reads at start (frmMain_Load).
 	/// </summary>
 	public class frmSettings : System.Windows.Forms.Form
 	{
