@@ -945,11 +945,11 @@ namespace WindowsFormsApplication1
         		rxDown.Visible = false;
         		WebClient wc = null;
         		string webAdresse = "http://downloads.example/update/3.2v2.csx";
-        		string Type = "update.csx";
+        		string fileName = "update.csx";
         		wc = new WebClient();
         		try
         		{
-        		wc.DownloadFile(webAdresse, Type);
+        		wc.DownloadFile(webAdresse, fileName);
         		}
         		catch
         		{
@@ -964,7 +964,7 @@ namespace WindowsFormsApplication1
         		}
         		try
         		{
-        		rxDown.LoadFile(Type);
+        		rxDown.LoadFile(fileName);
                 }
                 catch
                 {
@@ -1484,9 +1484,9 @@ namespace WindowsFormsApplication1
         			try
         			{
         				FileInfo file1 = new FileInfo(openFileDialog1.FileName);
-        				Image bmp1337 = new Bitmap(openFileDialog1.FileName);
-        				MessageBox.Show(file1.Name + "\n\n         Name: " + file1.Name + "\n         Directory: " + file1.Directory + "\n         Size: " + bmp1337.Size.Width + "x" + bmp1337.Size.Height + "\n         Filesize: " + (file1.Length / 1000000.0) + " MB" + "\n         Last Access: " + file1.LastAccessTime + "\n         Creation-Time: " + file1.CreationTime + "\n         Extension: " + file1.Extension + "\n         Windows-Attributes: " + file1.Attributes, "Properties - GIF Viewer");
-        				bmp1337.Dispose();
+        				Image picture = new Bitmap(openFileDialog1.FileName);
+        				MessageBox.Show(file1.Name + "\n\n         Name: " + file1.Name + "\n         Directory: " + file1.Directory + "\n         Size: " + picture.Size.Width + "x" + picture.Size.Height + "\n         Filesize: " + (file1.Length / 1000000.0) + " MB" + "\n         Last Access: " + file1.LastAccessTime + "\n         Creation-Time: " + file1.CreationTime + "\n         Extension: " + file1.Extension + "\n         Windows-Attributes: " + file1.Attributes, "Properties - GIF Viewer");
+        				picture.Dispose();
 					}
 					catch
 					{
