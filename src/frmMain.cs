@@ -943,10 +943,9 @@ namespace WindowsFormsApplication1
         		{
         		RichTextBox rxDown = new RichTextBox();
         		rxDown.Visible = false;
-        		WebClient wc = null;
+        		WebClient wc = new WebClient();
         		string webAdresse = "http://downloads.example/update/3.2v2.csx";
         		string fileName = "update.csx";
-        		wc = new WebClient();
         		try
         		{
         		wc.DownloadFile(webAdresse, fileName);
@@ -1063,8 +1062,7 @@ namespace WindowsFormsApplication1
 
         	public void ExecuteParams()
         	{
-        		string[] args = null;
-        		args = Environment.GetCommandLineArgs();
+        		string[] args = Environment.GetCommandLineArgs();
         		for (int i = 1; i <= args.Length - 1; i++)
         		{
         			openFileDialog1.FileName = args[i];
